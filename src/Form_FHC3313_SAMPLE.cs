@@ -1449,6 +1449,7 @@ namespace FHC3313_Sample
                 this.ButtonGrabOne.Enabled = true;
                 this.m_flgFreerun = false;
                 this.Timer1.Enabled = false;
+                this.GroupTrigger.Enabled = true;
                 System.Windows.Forms.Application.DoEvents();
             }//If
             //IniFile読み込み処理
