@@ -48,9 +48,18 @@ namespace FHC3313_Sample.Tests
         }
 
         [Fact]
-        public void Start_AgreeAndSettingsFile_OpensBoardWithFileValues()
+        public void Start_AgreeAndBrowsedSettingsFile_OpensBoardWithFileValues()
         {
-            Start();
+            string ini = Ui.WriteIni();
+            Ui.When<dialogLicence>(dialog => dialog.ButtonAgree.PerformClick());
+            Ui.When<Form_BROWSEINI>(dialog =>
+            {
+                Ui.NextFile(ini);
+                dialog.ButtonBrowse.PerformClick();
+                dialog.ButtonOK.PerformClick();
+            });
+            form = Ui.Show();
+            board = Ui.Board(form);
             Assert.True(board.IsOpen());
             Assert.Equal(2, form.ComboBoxTrigger.SelectedIndex);
             Assert.Equal(300m, form.NumericUpDownExposure.Value);

@@ -125,7 +125,7 @@ namespace FHC3313_Sample.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        /// <summary>Closes what a test left open, so no answer waits for the next test.</summary>
+        /// <summary>Closes what a test left open, and the shared settings dialog, so nothing carries into the next test.</summary>
         public static void Clear()
         {
             Pending.ForEach(timer => timer.Dispose());
@@ -136,6 +136,7 @@ namespace FHC3313_Sample.Tests
                 form.Close();
                 form.Dispose();
             }
+            My.MyProject.Forms.Form_BROWSEINI.Dispose();
         }
     }
 }
