@@ -92,10 +92,6 @@ namespace FVIL.Video
         public void ChangeImageSize(CFviImage image)
         {
             Check("ChangeImageSize");
-            if (image == null)
-            {
-                throw Fail(CFviException.ErrParameter, "ChangeImageSize");
-            }
             image.Allocate(m_width, m_height);
         }
 
