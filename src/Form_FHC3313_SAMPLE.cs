@@ -1845,8 +1845,9 @@ namespace FHC3313_Sample
             //表示インデックスを更新
             this.TextBoxBufImgIndex.Text = m_intBufImgIndex.ToString();
 
-            // Before the first continuous run the list is empty, so only the index changes.
-            if(m_Images.Count > 0)
+            // Only frames buffered by the last continuous run are shown. Before the first run the
+            // list is empty, and after the lock count is raised it is short, so only the index changes.
+            if(Convert.ToInt32(this.TextBoxBufImgIndex.Text) < m_Images.Count)
             {//表示対象有り
                 this.CFviImageView1.Image = this.m_Images[Convert.ToInt32(this.TextBoxBufImgIndex.Text)];
                 this.CFviImageView1.Refresh();
@@ -1870,7 +1871,7 @@ namespace FHC3313_Sample
             //表示インデックスを更新
             this.TextBoxBufImgIndex.Text = m_intBufImgIndex.ToString();
 
-            if (this.m_Images.Count > 0)
+            if (Convert.ToInt32(this.TextBoxBufImgIndex.Text) < this.m_Images.Count)
             {//表示対象有り
                 this.CFviImageView1.Image = this.m_Images[Convert.ToInt32(this.TextBoxBufImgIndex.Text)];
                 this.CFviImageView1.Refresh();

@@ -139,6 +139,16 @@ namespace FHC3313_Sample.Tests
             form.ButtonRight.PerformClick();
             Assert.Equal("1", form.TextBoxBufImgIndex.Text);
             Assert.Same(images[1], form.CFviImageView1.Image);
+
+            // A lock count raised after the run steps to indices the run never buffered.
+            form.TextBoxImageLockNum.Text = "10";
+            form.ButtonLeft.PerformClick();
+            form.ButtonLeft.PerformClick();
+            Assert.Equal("9", form.TextBoxBufImgIndex.Text);
+            form.TextBoxBufImgIndex.Text = "3";
+            form.ButtonRight.PerformClick();
+            Assert.Equal("4", form.TextBoxBufImgIndex.Text);
+            Assert.Same(images[0], form.CFviImageView1.Image);
         }
 
         [Fact]
