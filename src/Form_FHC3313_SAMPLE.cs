@@ -1846,7 +1846,8 @@ namespace FHC3313_Sample
             this.TextBoxBufImgIndex.Text = m_intBufImgIndex.ToString();
 
             // Only frames buffered by the last continuous run are shown. Before the first run the
-            // list is empty, and after the lock count is raised it is short, so only the index changes.
+            // list is empty, and after the lock count is raised it is short, so only the index
+            // changes.
             if(Convert.ToInt32(this.TextBoxBufImgIndex.Text) < m_Images.Count)
             {//表示対象有り
                 this.CFviImageView1.Image = this.m_Images[Convert.ToInt32(this.TextBoxBufImgIndex.Text)];
