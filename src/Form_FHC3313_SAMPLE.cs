@@ -1827,13 +1827,13 @@ namespace FHC3313_Sample
         {
             //1つ前の画像インデックスを表示
             m_intBufImgIndex = (int)Math.Round(Convert.ToDouble(TextBoxBufImgIndex.Text) - 1);
-            int height = Convert.ToInt32(TextBoxImageLockNum.Text);
+            int lockNum = Convert.ToInt32(TextBoxImageLockNum.Text);
 
             if (m_intBufImgIndex < 0)
             {
                 // Stepping before 0 wraps to the last index, lock count minus 1. For example, with
                 // a lock count of 5, stepping back from 0 goes to 4.
-                m_intBufImgIndex = height - 1;
+                m_intBufImgIndex = lockNum - 1;
             }//if
             // This catches a lock count of 0, where the wrap gives -1.
             if (m_intBufImgIndex < 0)
@@ -1859,11 +1859,11 @@ namespace FHC3313_Sample
         {
             //1つ後の画像インデックスを表示
             m_intBufImgIndex = (int)Math.Round(Convert.ToDouble(this.TextBoxBufImgIndex.Text) + 1);
-            int height = Convert.ToInt32(this.TextBoxImageLockNum.Text);
+            int lockNum = Convert.ToInt32(this.TextBoxImageLockNum.Text);
 
             // Stepping past the last index, lock count minus 1, wraps to 0. For example, with a
             // lock count of 5, stepping forward from 4 goes to 0.
-            if (m_intBufImgIndex >= height)
+            if (m_intBufImgIndex >= lockNum)
             {
                 m_intBufImgIndex = 0;
             }//if
@@ -1924,10 +1924,10 @@ namespace FHC3313_Sample
             {
                 // Valid indices run from 0 to lock count minus 1. If the lock count text cannot be
                 // parsed, the catch resets the index to 0.
-                int height = Convert.ToInt32(TextBoxImageLockNum.Text);
-                if (Convert.ToDouble(this.TextBoxBufImgIndex.Text) >= height)
+                int lockNum = Convert.ToInt32(TextBoxImageLockNum.Text);
+                if (Convert.ToDouble(this.TextBoxBufImgIndex.Text) >= lockNum)
                 {
-                    this.TextBoxBufImgIndex.Text = (height - 1).ToString();
+                    this.TextBoxBufImgIndex.Text = (lockNum - 1).ToString();
                 }
                 else if (Convert.ToDouble(this.TextBoxBufImgIndex.Text) < 0)
                 {
