@@ -948,7 +948,7 @@ namespace FHC3313_Sample
             set { _GroupBox4 = value; } }
         internal System.Windows.Forms.GroupBox _GroupBox4;
         internal virtual System.Windows.Forms.CheckBox CheckEncoderMode { [MethodImpl(MethodImplOptions.Synchronized)] get { return _CheckEncoderMode; } [MethodImpl(MethodImplOptions.Synchronized)]
-            set { if (_CheckEncoderMode != null) { _CheckEncoderMode.CheckedChanged -= ChecEncoderMode_CheckedChanged; } _CheckEncoderMode = value; if (_CheckEncoderMode != null) { _CheckEncoderMode.CheckedChanged += ChecEncoderMode_CheckedChanged; } } }
+            set { if (_CheckEncoderMode != null) { _CheckEncoderMode.CheckedChanged -= CheckEncoderMode_CheckedChanged; } _CheckEncoderMode = value; if (_CheckEncoderMode != null) { _CheckEncoderMode.CheckedChanged += CheckEncoderMode_CheckedChanged; } } }
         internal System.Windows.Forms.CheckBox _CheckEncoderMode;
 		internal virtual System.Windows.Forms.CheckBox CheckLineSensorMode { [MethodImpl(MethodImplOptions.Synchronized)] get { return _CheckLineSensorMode; } [MethodImpl(MethodImplOptions.Synchronized)]
             set { if (_CheckLineSensorMode != null) { _CheckLineSensorMode.CheckedChanged -= CheckLineSensorMode_CheckedChanged; } _CheckLineSensorMode = value; if (_CheckLineSensorMode != null) { _CheckLineSensorMode.CheckedChanged += CheckLineSensorMode_CheckedChanged; } } }
@@ -1566,7 +1566,7 @@ namespace FHC3313_Sample
 
         #region エンコーダ設定使用変更
 
-        private void ChecEncoderMode_CheckedChanged(object sender, System.EventArgs e)
+        private void CheckEncoderMode_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
