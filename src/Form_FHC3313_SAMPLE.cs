@@ -1155,8 +1155,8 @@ namespace FHC3313_Sample
         private void fnSetIniFile()
         {
             Form_BROWSEINI f = new Form_BROWSEINI();
-            UInt32 uintutMode = 0;
-            UInt32 uintutCode = 0;
+            UInt32 u32Mode = 0;
+            UInt32 u32Code = 0;
             m_strIniFilePath = "";
             // The shared instance from My.Forms is what is shown and read, not the local f created
             // above.
@@ -1194,11 +1194,11 @@ namespace FHC3313_Sample
 
                         //----コントロールの反映
                         //モード
-                        m_video.GetLineSensorMode(ref uintutCode, ref uintutMode);
+                        m_video.GetLineSensorMode(ref u32Code, ref u32Mode);
                         // Any nonzero code or mode checks the box. Setting Checked fires the
                         // handlers, which write the same pair back through SetLineSensorMode.
-                        this.CheckLineSensorMode.Checked = uintutCode != 0;
-                        this.CheckEncoderMode.Checked = uintutMode != 0;
+                        this.CheckLineSensorMode.Checked = u32Code != 0;
+                        this.CheckEncoderMode.Checked = u32Mode != 0;
 
                         //コンボボックス
                         UInt32 Mode = 0, Start = 0, Phase = 0, Direction = 0, ZEnable = 0, Comp1 = 0, Comp2 = 0;
