@@ -1892,13 +1892,13 @@ namespace FHC3313_Sample
                 // handler again, and it stops there because "0" is valid.
                 if (Convert.ToDouble(this.TextBoxSetCaptureNum.Text) < 0)
                 {
-                    TextBoxSetCaptureNum.Text = 0.ToString();
+                    TextBoxSetCaptureNum.Text = "0";
                 }
 
             }
             catch (Exception ex)
             {
-                TextBoxSetCaptureNum.Text = 0.ToString();
+                TextBoxSetCaptureNum.Text = "0";
             }//Try
         }
 
@@ -1909,12 +1909,12 @@ namespace FHC3313_Sample
                 // The lock count is kept at 1 or more. Unparsable or empty text becomes 1.
                 if (Convert.ToDouble(this.TextBoxImageLockNum.Text) < 1)
                 {
-                    TextBoxImageLockNum.Text = 1.ToString();
+                    TextBoxImageLockNum.Text = "1";
                 }
             }
             catch (Exception ex)
             {
-                TextBoxImageLockNum.Text = 1.ToString();
+                TextBoxImageLockNum.Text = "1";
             }
         }
 
@@ -1931,12 +1931,12 @@ namespace FHC3313_Sample
                 }
                 else if (Convert.ToDouble(this.TextBoxBufImgIndex.Text) < 0)
                 {
-                    this.TextBoxBufImgIndex.Text = 0.ToString();
+                    this.TextBoxBufImgIndex.Text = "0";
                 }//if_
             }
             catch (Exception ex)
             {
-                TextBoxBufImgIndex.Text = 0.ToString();
+                TextBoxBufImgIndex.Text = "0";
             }//Try
         }
         #endregion
