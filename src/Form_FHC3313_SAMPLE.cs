@@ -1826,7 +1826,7 @@ namespace FHC3313_Sample
         private void ButtonLeft_Click(object sender, System.EventArgs e)
         {
             //1つ前の画像インデックスを表示
-            m_intBufImgIndex = (int)Math.Round(Convert.ToDouble(TextBoxBufImgIndex.Text) - 1);
+            m_intBufImgIndex = Convert.ToInt32(TextBoxBufImgIndex.Text) - 1;
             int lockNum = Convert.ToInt32(TextBoxImageLockNum.Text);
 
             if (m_intBufImgIndex < 0)
@@ -1858,7 +1858,7 @@ namespace FHC3313_Sample
         private void ButtonRight_Click(object sender, System.EventArgs e)
         {
             //1つ後の画像インデックスを表示
-            m_intBufImgIndex = (int)Math.Round(Convert.ToDouble(this.TextBoxBufImgIndex.Text) + 1);
+            m_intBufImgIndex = Convert.ToInt32(this.TextBoxBufImgIndex.Text) + 1;
             int lockNum = Convert.ToInt32(this.TextBoxImageLockNum.Text);
 
             // Stepping past the last index, lock count minus 1, wraps to 0. For example, with a
