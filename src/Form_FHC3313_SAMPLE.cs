@@ -1154,12 +1154,9 @@ namespace FHC3313_Sample
         /// </summary>
         private void fnSetIniFile()
         {
-            Form_BROWSEINI f = new Form_BROWSEINI();
             UInt32 u32Mode = 0;
             UInt32 u32Code = 0;
             m_strIniFilePath = "";
-            // The shared instance from My.Forms is what is shown and read, not the local f created
-            // above.
             if (FHC3313_Sample.My.MyProject.Forms.Form_BROWSEINI.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 m_strIniFilePath = FHC3313_Sample.My.MyProject.Forms.Form_BROWSEINI.strIniFilePath;
