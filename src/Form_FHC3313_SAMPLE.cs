@@ -1361,7 +1361,7 @@ namespace FHC3313_Sample
                 {//連続グラブ中
 
                     //停止判定
-                    if ((Convert.ToDouble(this.TextBoxSetCaptureNum.Text) > m_video.ContinuousGrab.QueryCaptureNo().TotalFrameCount) | (Convert.ToDouble(this.TextBoxSetCaptureNum.Text) == 0))
+                    if ((Convert.ToDouble(this.TextBoxSetCaptureNum.Text) > m_video.ContinuousGrab.QueryCaptureNo().TotalFrameCount) || (Convert.ToDouble(this.TextBoxSetCaptureNum.Text) == 0))
                     {
 
                         // The timer is stopped while the display refreshes and started again
