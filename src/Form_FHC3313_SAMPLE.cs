@@ -1354,7 +1354,7 @@ namespace FHC3313_Sample
 
         private void Timer1Tick(object sender, System.EventArgs e)
         {
-            int currentCaptureNo;
+            int grabStatus;
             try
             {
                 if (this.m_flgFreerun)
@@ -1375,7 +1375,7 @@ namespace FHC3313_Sample
                         this.CFviImageView1.Refresh();
 
                         //取り込み状態の取得
-                        currentCaptureNo = m_video.ContinuousGrab.GrabStatus;
+                        grabStatus = m_video.ContinuousGrab.GrabStatus;
 
                         this.Timer1.Start();
                         this.m_timer.Start();
