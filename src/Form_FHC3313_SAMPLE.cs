@@ -1548,13 +1548,13 @@ namespace FHC3313_Sample
 
             if (this.CheckBoxAscope.CheckState != System.Windows.Forms.CheckState.Unchecked)
             {
-                ((FVIL.GDI.CFviOverlay)this.CFviImageView1.Display.OverlayAscope).Enable = true;
-                ((FVIL.GDI.CFviOverlay)this.CFviImageView1.Display.OverlayAscope).Active = true;
+                this.CFviImageView1.Display.OverlayAscope.Enable = true;
+                this.CFviImageView1.Display.OverlayAscope.Active = true;
             }
             else
             {
-                ((FVIL.GDI.CFviOverlay)this.CFviImageView1.Display.OverlayAscope).Enable = false;
-                ((FVIL.GDI.CFviOverlay)this.CFviImageView1.Display.OverlayAscope).Active = false;
+                this.CFviImageView1.Display.OverlayAscope.Enable = false;
+                this.CFviImageView1.Display.OverlayAscope.Active = false;
             }
 
             this.CFviImageView1.Refresh();
